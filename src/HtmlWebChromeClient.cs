@@ -39,8 +39,8 @@ namespace pritefen
 
         public override bool OnJsPrompt(Android.Webkit.WebView view, string url, string message, string defaultValue, Android.Webkit.JsPromptResult result)
         {
-            // The field starts empty; defaultValue is not copied into it.
-            var et = new Android.Widget.EditText(m_a);
+            // The field starts with the page's default value, as the built-in prompt box does.
+            var et = new Android.Widget.EditText(m_a) { Text = defaultValue };
 
             new AlertDialog.Builder(m_a).SetTitle("NorsariaOutlet").SetView(et).SetMessage(message)
                 .SetPositiveButton(global::Android.Resource.String.Ok, (a, b) =>

@@ -1,4 +1,4 @@
-// Plain stand-in for the Android host: Mono.Android and the support library, not to be had here.
+// Plain stand-in for the Android host (Mono.Android and the support library).
 using Android.Content;
 using Android.Content.PM;
 using Android.OS;
@@ -36,14 +36,14 @@ namespace Android.App
     public class AlertDialog
     {
         public static AlertDialog Shown;
-        public string Title, Message;
-        public bool Cancelable = true;
         public View View;
+        string m_title, m_message;
         Dictionary<int, EventHandler<DialogClickEventArgs>> m_buttons = new();
+
         public void Show()
         {
             Shown = this;
-            Console.WriteLine($"{Title}: {Message}" + (View is Widget.EditText field ? $" [{field.Text}]" : ""));
+            Console.WriteLine($"{m_title}: {m_message}" + (View is Widget.EditText field ? $" [{field.Text}]" : ""));
         }
 
         public void Tap(int text)
@@ -58,9 +58,9 @@ namespace Android.App
         public class Builder : AlertDialog
         {
             public Builder(Context context) { }
-            public Builder SetTitle(string title) { Title = title; return this; }
-            public Builder SetMessage(string message) { Message = message; return this; }
-            public Builder SetCancelable(bool cancelable) { Cancelable = cancelable; return this; }
+            public Builder SetTitle(string title) { m_title = title; return this; }
+            public Builder SetMessage(string message) { m_message = message; return this; }
+            public Builder SetCancelable(bool cancelable) => this;
             public Builder SetView(View view) { View = view; return this; }
             public Builder SetPositiveButton(int text, EventHandler<DialogClickEventArgs> handler) { m_buttons[text] = handler; return this; }
             public Builder SetNegativeButton(int text, EventHandler<DialogClickEventArgs> handler) => SetPositiveButton(text, handler);
@@ -73,12 +73,13 @@ namespace Android.Content
 {
     public enum FileCreationMode { Private }
 
-    public class DialogClickEventArgs : EventArgs { }
+    public class DialogClickEventArgs { }
 
     public class Context
     {
         public static HashSet<string> Granted = new(), Refused = new();
         static Dictionary<string, SharedPreferences> s_preferences = new();
+
         public SharedPreferences GetSharedPreferences(string name, FileCreationMode mode) =>
             s_preferences.TryGetValue(name, out var p) ? p : s_preferences[name] = new();
     }
@@ -156,7 +157,7 @@ namespace Android.Widget
 {
     public class EditText(Context context) : View(context)
     {
-        public string Text = "";
+        public string Text;
     }
 }
 
@@ -192,8 +193,7 @@ namespace Android.Webkit
 
     public class JsResult
     {
-        public string Answer;
-        protected void Give(string answer) => Console.WriteLine("page gets: " + (Answer = answer));
+        protected void Give(string answer) => Console.WriteLine("page gets: " + answer);
         public void Confirm() => Give("true");
         public void Cancel() => Give(this is JsPromptResult ? "null" : "false");
     }

@@ -1,30 +1,38 @@
-using Android.App;
-using Android.Content;
 using Android.OS;
+using Android.Webkit;
 using pritefen;
-using System.Collections.Generic;
+using System;
+using System.IO;
 using Xunit;
-using static pritefen.PermissionUtility;
-using static pritefen.PermissionUtility.PermissionUtilityResponse;
 
 public class AppTests
 {
-    [Fact]
-    public void CheckPermissionAnswersInOrder()
+    [Theory]
+    [InlineData("alert Saved\ncancel\nconsole x\nok\n", "NorsariaOutlet: Saved\npage gets: true\n")]
+    [InlineData("confirm A\ncancel\nconfirm B\nok\n", "NorsariaOutlet: A\npage gets: false\nNorsariaOutlet: B\npage gets: true\n")]
+    [InlineData("prompt C|1\nok\nprompt D\nAda\nok\nprompt E\ncancel\n",
+        "NorsariaOutlet: C [1]\npage gets: \"1\"\nNorsariaOutlet: D []\npage gets: \"Ada\"\nNorsariaOutlet: E []\npage gets: null\n")]
+    [InlineData("console hi\n", "console: hi\n")]
+    [InlineData("check P\ncheck P\nrefuse P\ncheck P\ngrant P\ncheck P\n",
+        "PermissionAsk\nPermissionDisabled\nPreviouslyDenied\nPermissionGranted\n")]
+    [InlineData("check Q\n", "PermissionGranted\n", 22)]
+    public void DeviceShowsWhatThePageAndUserGet(string lines, string screen, int api = 23)
     {
-        const string camera = "android.permission.CAMERA";
-        var activity = new Activity();
-        var answers = new List<PermissionUtilityResponse>();
-        CheckPermission(activity, camera, answers.Add);
-        CheckPermission(activity, camera, answers.Add);
-        Context.Refused.Add(camera);
-        CheckPermission(activity, camera, answers.Add);
-        Context.Granted.Add(camera);
-        CheckPermission(activity, camera, answers.Add);
-        Assert.Equal(new[] { PermissionAsk, PermissionDisabled, PreviouslyDenied, PermissionGranted }, answers);
+        Build.VERSION.SdkInt = (BuildVersionCodes)api;
+        var output = new StringWriter();
+        Console.SetIn(new StringReader(lines));
+        Console.SetOut(output);
+        typeof(MainActivity).Assembly.EntryPoint.Invoke(null, [Array.Empty<string>()]);
+        Assert.Equal(screen, output.ToString());
+    }
 
-        Build.VERSION.SdkInt = (BuildVersionCodes)22;
-        Assert.False(ShouldAskPermission());
-        Build.VERSION.SdkInt = BuildVersionCodes.M;
+    [Fact]
+    public void StartOpensStorePageWithScriptOn()
+    {
+        var activity = new MainActivity();
+        activity.PerformCreate();
+        var web = (WebView)activity.ContentView;
+        Assert.True(web.Settings.JavaScriptEnabled);
+        Assert.StartsWith("https://", web.Url);
     }
 }
