@@ -10,19 +10,13 @@ namespace Android
 {
     public class Resource
     {
-        public class String
-        {
-            public const int Ok = 17039370, Cancel = 17039360;
-        }
+        public class String { public const int Ok = 17039370, Cancel = 17039360; }
     }
 }
 
 namespace Android.App
 {
-    public class ActivityAttribute : Attribute
-    {
-        public bool MainLauncher;
-    }
+    public class ActivityAttribute : Attribute { public bool MainLauncher; }
 
     public class Activity : Context
     {
@@ -37,6 +31,7 @@ namespace Android.App
     {
         public static AlertDialog Shown;
         public View View;
+        public bool Cancelable = true;
         string m_title, m_message;
         Dictionary<int, EventHandler<DialogClickEventArgs>> m_buttons = new();
 
@@ -60,7 +55,7 @@ namespace Android.App
             public Builder(Context context) { }
             public Builder SetTitle(string title) { m_title = title; return this; }
             public Builder SetMessage(string message) { m_message = message; return this; }
-            public Builder SetCancelable(bool cancelable) => this;
+            public Builder SetCancelable(bool cancelable) { Cancelable = cancelable; return this; }
             public Builder SetView(View view) { View = view; return this; }
             public Builder SetPositiveButton(int text, EventHandler<DialogClickEventArgs> handler) { m_buttons[text] = handler; return this; }
             public Builder SetNegativeButton(int text, EventHandler<DialogClickEventArgs> handler) => SetPositiveButton(text, handler);
@@ -78,17 +73,15 @@ namespace Android.Content
     public class Context
     {
         public static HashSet<string> Granted = new(), Refused = new();
-        static Dictionary<string, SharedPreferences> s_preferences = new();
-
-        public SharedPreferences GetSharedPreferences(string name, FileCreationMode mode) =>
-            s_preferences.TryGetValue(name, out var p) ? p : s_preferences[name] = new();
+        public SharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => new(name);
     }
 
-    public class SharedPreferences : Dictionary<string, bool>
+    public class SharedPreferences(string name)
     {
-        public bool GetBoolean(string key, bool defValue) => this.GetValueOrDefault(key, defValue);
+        static Dictionary<(string, string), bool> s_values = new();
+        public bool GetBoolean(string key, bool defValue) => s_values.GetValueOrDefault((name, key), defValue);
         public SharedPreferences Edit() => this;
-        public SharedPreferences PutBoolean(string key, bool value) { this[key] = value; return this; }
+        public SharedPreferences PutBoolean(string key, bool value) { s_values[(name, key)] = value; return this; }
         public void Apply() { }
     }
 }
@@ -111,19 +104,13 @@ namespace Android.OS
 
     public class Build
     {
-        public class VERSION
-        {
-            public static BuildVersionCodes SdkInt = BuildVersionCodes.M;
-        }
+        public class VERSION { public static BuildVersionCodes SdkInt = BuildVersionCodes.M; }
     }
 }
 
 namespace Android.Runtime
 {
-    public class ResourceIdManager
-    {
-        public static void UpdateIdValues() { }
-    }
+    public class ResourceIdManager { public static void UpdateIdValues() { } }
 }
 
 namespace Android.Support.V4.App
@@ -147,26 +134,17 @@ namespace Android.Support.V4.View
 
 namespace Android.Views
 {
-    public class View
-    {
-        public View(Context context) { }
-    }
+    public class View { public View(Context context) { } }
 }
 
 namespace Android.Widget
 {
-    public class EditText(Context context) : View(context)
-    {
-        public string Text;
-    }
+    public class EditText(Context context) : View(context) { public string Text; }
 }
 
 namespace Android.Webkit
 {
-    public class WebSettings
-    {
-        public bool JavaScriptEnabled;
-    }
+    public class WebSettings { public bool JavaScriptEnabled; }
 
     public class WebView(Context context) : View(context)
     {
@@ -198,8 +176,5 @@ namespace Android.Webkit
         public void Cancel() => Give(this is JsPromptResult ? "null" : "false");
     }
 
-    public class JsPromptResult : JsResult
-    {
-        public void Confirm(string text) => Give($"\"{text}\"");
-    }
+    public class JsPromptResult : JsResult { public void Confirm(string text) => Give($"\"{text}\""); }
 }

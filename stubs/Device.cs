@@ -4,14 +4,14 @@ using Android.Content;
 using Android.Webkit;
 using Android.Widget;
 using pritefen;
-using System;
 using static Android.Resource.String;
+using static System.Console;
 
 var activity = new MainActivity();
 activity.PerformCreate();
 var web = (WebView)activity.ContentView;
 var client = web.ChromeClient;
-for (string line; (line = Console.ReadLine()) != null;)
+for (string line; (line = ReadLine()) != null;)
 {
     if (AlertDialog.Shown is AlertDialog dialog)
     {
@@ -24,9 +24,9 @@ for (string line; (line = Console.ReadLine()) != null;)
     string[] word = [.. line.Split(' ', 2), ""], page = [.. word[1].Split('|', 2), ""];
     var text = word[1];
     if (word[0] == "console" && !client.OnConsoleMessage(new ConsoleMessage(text, 1)))
-        Console.WriteLine("console: " + text);
+        WriteLine("console: " + text);
     if (word[0] == "check")
-        PermissionUtility.CheckPermission(activity, text, answer => Console.WriteLine(answer));
+        PermissionUtility.CheckPermission(activity, text, answer => WriteLine(answer));
     _ = word[0] switch
     {
         "alert" => client.OnJsAlert(web, web.Url, text, new JsResult()),

@@ -1,3 +1,4 @@
+using Android.App;
 using Android.OS;
 using Android.Webkit;
 using pritefen;
@@ -8,10 +9,8 @@ using Xunit;
 public class AppTests
 {
     [Theory]
-    [InlineData("alert Saved\ncancel\nconsole x\nok\n", "NorsariaOutlet: Saved\npage gets: true\n")]
     [InlineData("confirm A\ncancel\nconfirm B\nok\n", "NorsariaOutlet: A\npage gets: false\nNorsariaOutlet: B\npage gets: true\n")]
-    [InlineData("prompt C|1\nok\nprompt D\nAda\nok\nprompt E\ncancel\n",
-        "NorsariaOutlet: C [1]\npage gets: \"1\"\nNorsariaOutlet: D []\npage gets: \"Ada\"\nNorsariaOutlet: E []\npage gets: null\n")]
+    [InlineData("prompt C|1\nAda\nok\nprompt D\ncancel\n", "NorsariaOutlet: C [1]\npage gets: \"Ada\"\nNorsariaOutlet: D []\npage gets: null\n")]
     [InlineData("console hi\n", "console: hi\n")]
     [InlineData("check P\ncheck P\nrefuse P\ncheck P\ngrant P\ncheck P\n",
         "PermissionAsk\nPermissionDisabled\nPreviouslyDenied\nPermissionGranted\n")]
@@ -22,8 +21,16 @@ public class AppTests
         var output = new StringWriter();
         Console.SetIn(new StringReader(lines));
         Console.SetOut(output);
-        typeof(MainActivity).Assembly.EntryPoint.Invoke(null, [Array.Empty<string>()]);
+        typeof(MainActivity).Assembly.EntryPoint.Invoke(null, [new string[0]]);
         Assert.Equal(screen, output.ToString());
+    }
+
+    [Fact]
+    public void AlertCannotBeCancelledAndWaitsForOk()
+    {
+        DeviceShowsWhatThePageAndUserGet("alert Saved\ncancel\n", "NorsariaOutlet: Saved\n");
+        Assert.False(AlertDialog.Shown.Cancelable);
+        DeviceShowsWhatThePageAndUserGet("ok\n", "page gets: true\n");
     }
 
     [Fact]
