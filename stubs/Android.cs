@@ -10,13 +10,19 @@ namespace Android
 {
     public class Resource
     {
-        public class String { public const int Ok = 17039370, Cancel = 17039360; }
+        public class String
+        {
+            public const int Ok = 17039370, Cancel = 17039360;
+        }
     }
 }
 
 namespace Android.App
 {
-    public class ActivityAttribute : Attribute { public bool MainLauncher; }
+    public class ActivityAttribute : Attribute
+    {
+        public bool MainLauncher;
+    }
 
     public class Activity : Context
     {
@@ -104,13 +110,19 @@ namespace Android.OS
 
     public class Build
     {
-        public class VERSION { public static BuildVersionCodes SdkInt = BuildVersionCodes.M; }
+        public class VERSION
+        {
+            public static BuildVersionCodes SdkInt = BuildVersionCodes.M;
+        }
     }
 }
 
 namespace Android.Runtime
 {
-    public class ResourceIdManager { public static void UpdateIdValues() { } }
+    public class ResourceIdManager
+    {
+        public static void UpdateIdValues() { }
+    }
 }
 
 namespace Android.Support.V4.App
@@ -134,17 +146,26 @@ namespace Android.Support.V4.View
 
 namespace Android.Views
 {
-    public class View { public View(Context context) { } }
+    public class View
+    {
+        public View(Context context) { }
+    }
 }
 
 namespace Android.Widget
 {
-    public class EditText(Context context) : View(context) { public string Text; }
+    public class EditText(Context context) : View(context)
+    {
+        public string Text;
+    }
 }
 
 namespace Android.Webkit
 {
-    public class WebSettings { public bool JavaScriptEnabled; }
+    public class WebSettings
+    {
+        public bool JavaScriptEnabled;
+    }
 
     public class WebView(Context context) : View(context)
     {
@@ -176,5 +197,8 @@ namespace Android.Webkit
         public void Cancel() => Give(this is JsPromptResult ? "null" : "false");
     }
 
-    public class JsPromptResult : JsResult { public void Confirm(string text) => Give($"\"{text}\""); }
+    public class JsPromptResult : JsResult
+    {
+        public void Confirm(string text) => Give($"\"{text}\"");
+    }
 }
