@@ -42,7 +42,7 @@ namespace pritefen
             // The field starts with the page's default value, as the built-in prompt box does.
             var et = new Android.Widget.EditText(m_a) { Text = defaultValue };
 
-            new AlertDialog.Builder(m_a).SetTitle("NorsariaOutlet").SetView(et).SetMessage(message)
+            new AlertDialog.Builder(m_a).SetTitle("NorsariaOutlet").SetView(et).SetMessage(message).SetCancelable(false)
                 .SetPositiveButton(global::Android.Resource.String.Ok, (a, b) =>
                 {
                     // The typed text goes back to the page as the prompt's return value.
@@ -60,7 +60,7 @@ namespace pritefen
 
         public override bool OnJsConfirm(Android.Webkit.WebView view, string url, string message, Android.Webkit.JsResult result)
         {
-            new AlertDialog.Builder(m_a).SetTitle("NorsariaOutlet").SetMessage(message)
+            new AlertDialog.Builder(m_a).SetTitle("NorsariaOutlet").SetMessage(message).SetCancelable(false)
                 .SetPositiveButton(global::Android.Resource.String.Ok, (a, b) =>
                 {
                     result.Confirm();

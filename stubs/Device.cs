@@ -15,7 +15,9 @@ for (string line; (line = ReadLine()) != null;)
 {
     if (AlertDialog.Shown is AlertDialog dialog)
     {
-        if (line is "ok" or "cancel")
+        if (line == "back")
+            AlertDialog.Shown = dialog.Cancelable ? null : dialog;
+        else if (line is "ok" or "cancel")
             dialog.Tap(line == "ok" ? Ok : Cancel);
         else if (dialog.View is EditText field)
             field.Text = line;

@@ -9,8 +9,8 @@ using Xunit;
 public class AppTests
 {
     [Theory]
-    [InlineData("confirm A\ncancel\nconfirm B\nok\n", "NorsariaOutlet: A\npage gets: false\nNorsariaOutlet: B\npage gets: true\n")]
-    [InlineData("prompt C|1\nAda\nok\nprompt D\ncancel\n", "NorsariaOutlet: C [1]\npage gets: \"Ada\"\nNorsariaOutlet: D []\npage gets: null\n")]
+    [InlineData("confirm A\nback\ncancel\nconfirm B\nok\n", "NorsariaOutlet: A\npage gets: false\nNorsariaOutlet: B\npage gets: true\n")]
+    [InlineData("prompt C|1\nAda\nok\nprompt D\nback\ncancel\n", "NorsariaOutlet: C [1]\npage gets: \"Ada\"\nNorsariaOutlet: D []\npage gets: null\n")]
     [InlineData("console hi\n", "console: hi\n")]
     [InlineData("check P\ncheck P\nrefuse P\ncheck P\ngrant P\ncheck P\n",
         "PermissionAsk\nPermissionDisabled\nPreviouslyDenied\nPermissionGranted\n")]
