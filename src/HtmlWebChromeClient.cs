@@ -17,17 +17,17 @@ namespace pritefen
     public class HtmlWebChromeClient : WebChromeClient
     {
 
-        Activity m_a;
+        Activity m_activity;
         public HtmlWebChromeClient(Activity activity)
         {
-            m_a = activity;
+            m_activity = activity;
         }
 
         public override bool OnJsAlert(Android.Webkit.WebView view, string url, string message, Android.Webkit.JsResult result)
         {
             // The dialog cannot be cancelled, so OK is the only way to settle the result and let
             // the page's script carry on.
-            new AlertDialog.Builder(m_a).SetTitle("NorsariaOutlet").SetMessage(message).SetCancelable(false).SetPositiveButton(global::Android.Resource.String.Ok, (a, b) =>
+            new AlertDialog.Builder(m_activity).SetTitle("NorsariaOutlet").SetMessage(message).SetCancelable(false).SetPositiveButton(global::Android.Resource.String.Ok, (a, b) =>
             {
                 result.Confirm();
             }).Create().Show();
@@ -40,9 +40,9 @@ namespace pritefen
         public override bool OnJsPrompt(Android.Webkit.WebView view, string url, string message, string defaultValue, Android.Webkit.JsPromptResult result)
         {
             // The field starts with the page's default value, as the built-in prompt box does.
-            var et = new Android.Widget.EditText(m_a) { Text = defaultValue };
+            var et = new Android.Widget.EditText(m_activity) { Text = defaultValue };
 
-            new AlertDialog.Builder(m_a).SetTitle("NorsariaOutlet").SetView(et).SetMessage(message).SetCancelable(false)
+            new AlertDialog.Builder(m_activity).SetTitle("NorsariaOutlet").SetView(et).SetMessage(message).SetCancelable(false)
                 .SetPositiveButton(global::Android.Resource.String.Ok, (a, b) =>
                 {
                     // The typed text goes back to the page as the prompt's return value.
@@ -60,7 +60,7 @@ namespace pritefen
 
         public override bool OnJsConfirm(Android.Webkit.WebView view, string url, string message, Android.Webkit.JsResult result)
         {
-            new AlertDialog.Builder(m_a).SetTitle("NorsariaOutlet").SetMessage(message).SetCancelable(false)
+            new AlertDialog.Builder(m_activity).SetTitle("NorsariaOutlet").SetMessage(message).SetCancelable(false)
                 .SetPositiveButton(global::Android.Resource.String.Ok, (a, b) =>
                 {
                     result.Confirm();
