@@ -76,11 +76,6 @@ namespace pritefen
 
         public override bool OnConsoleMessage(ConsoleMessage consoleMessage)
         {
-            string message = consoleMessage.Message();
-            long line = consoleMessage.LineNumber();
-
-            // The message and line are read but not used; the default handling decides the return
-            // value.
             return base.OnConsoleMessage(consoleMessage);
         }
     }

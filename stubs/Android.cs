@@ -184,11 +184,7 @@ namespace Android.Webkit
         public virtual bool OnConsoleMessage(ConsoleMessage consoleMessage) => false;
     }
 
-    public class ConsoleMessage(string message, int lineNumber)
-    {
-        public string Message() => message;
-        public int LineNumber() => lineNumber;
-    }
+    public class ConsoleMessage { }
 
     public class JsResult
     {

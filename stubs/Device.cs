@@ -25,7 +25,7 @@ for (string line; (line = ReadLine()) != null;)
     }
     string[] word = [.. line.Split(' ', 2), ""], page = [.. word[1].Split('|', 2), ""];
     var text = word[1];
-    if (word[0] == "console" && !client.OnConsoleMessage(new ConsoleMessage(text, 1)))
+    if (word[0] == "console" && !client.OnConsoleMessage(new ConsoleMessage()))
         WriteLine("console: " + text);
     if (word[0] == "check")
         PermissionUtility.CheckPermission(activity, text, answer => WriteLine(answer));
