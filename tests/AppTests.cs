@@ -14,10 +14,10 @@ public class AppTests
     [InlineData("console hi\n", "console: hi\n")]
     [InlineData("check P\ncheck P\nrefuse P\ncheck P\ngrant P\ncheck P\n",
         "PermissionAsk\nPermissionDisabled\nPreviouslyDenied\nPermissionGranted\n")]
-    [InlineData("check Q\n", "PermissionGranted\n", 22)]
-    public void DeviceShowsWhatThePageAndUserGet(string lines, string screen, int api = 23)
+    [InlineData("check Q\n", "PermissionGranted\n", BuildVersionCodes.M - 1)]
+    public void DeviceShowsWhatThePageAndUserGet(string lines, string screen, BuildVersionCodes api = BuildVersionCodes.M)
     {
-        Build.VERSION.SdkInt = (BuildVersionCodes)api;
+        Build.VERSION.SdkInt = api;
         var output = new StringWriter();
         Console.SetIn(new StringReader(lines));
         Console.SetOut(output);
