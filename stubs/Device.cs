@@ -16,19 +16,29 @@ for (string line; (line = ReadLine()) != null;)
     if (AlertDialog.Shown is AlertDialog dialog)
     {
         if (line == "back")
+        {
             AlertDialog.Shown = dialog.Cancelable ? null : dialog;
+        }
         else if (line is "ok" or "cancel")
+        {
             dialog.Tap(line == "ok" ? Ok : Cancel);
+        }
         else if (dialog.View is EditText field)
+        {
             field.Text = line;
+        }
         continue;
     }
     string[] word = [.. line.Split(' ', 2), ""], page = [.. word[1].Split('|', 2), ""];
     var text = word[1];
     if (word[0] == "console" && !client.OnConsoleMessage(new ConsoleMessage()))
+    {
         WriteLine("console: " + text);
+    }
     if (word[0] == "check")
+    {
         PermissionUtility.CheckPermission(activity, text, answer => WriteLine(answer));
+    }
     _ = word[0] switch
     {
         "alert" => client.OnJsAlert(web, web.Url, text, new JsResult()),
